@@ -51,7 +51,7 @@ namespace Torsavex.Lanrazo.API.UberClient
 				}
 
 				// While the market is active, retrieve game updates less frequently.
-				if (snapshot.channel.game.markets.market[0].status == marketStatusEnum.Active)
+				if (snapshot.channel.game.markets.market[0].status == marketStatusEnum.ACTIVE)
 				{
 					// Pause 2 seconds.
 					System.Threading.Thread.Sleep(2000);

@@ -534,7 +534,7 @@ namespace Torsavex.Lanrazo.API.UberClient
 			// only in ViewingGame, so by then _currentChannelId comes from a game link, not the
 			// initial -1. Convert.ToInt32 throws OverflowException if the id does not fit in an
 			// int.
-			pnlMyBets.Bets = _api.GetBetSnapshot(BetSnapshotBetStatus.MATCHED, Convert.ToInt32(_currentChannelId), BetSnapshotOrderBy.TIME);
+			pnlMyBets.Bets = _api.GetBetSnapshot(BetSnapshotBetStatus.Matched, Convert.ToInt32(_currentChannelId), BetSnapshotOrderBy.TIME);
 			_SetRightHandDisplay(RightHandDisplayMode.MyBets);
 		}
 		private void btnBets_Click(object sender, EventArgs e)
@@ -632,6 +632,7 @@ namespace Torsavex.Lanrazo.API.UberClient
 			InitializeComponent();
 			// Setup the form layout
 			this.Size = new System.Drawing.Size(648,472);
+			Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 		}
 		private void InitializeComponent()
 		{

@@ -79,7 +79,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 				if (control.bet.selectionId == bet.selectionId && control.bet.bidType == bet.bidType) return;
 
 			BetPanel newBetPanel = new BetPanel(bet);
-			if (bet.bidType == betBidTypeEnum.B)
+			if (bet.bidType == betBidTypeEnum.Back)
 			{
 				newBetPanel.Back = true;
 			}

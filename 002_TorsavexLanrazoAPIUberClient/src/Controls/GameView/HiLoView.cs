@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Torsavex.Lanrazo.API.Entities;
 
 using Torsavex.Lanrazo.API.UberClient.Classes;
-using Torsavex.Lanrazo.API.UberClient.Controls.GameData;
 
 namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 {
@@ -1432,7 +1431,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 
 			// Only the primary market's status decides whether this round counts as seen. The
 			// secondary market's status is not consulted here.
-			if (channelSnapshot.channel.game.markets.market[0].status == marketStatusEnum.OPEN)
+			if (channelSnapshot.channel.game.markets.market[0].status == marketStatusEnum.ACTIVE)
 			    roundId = channelSnapshot.channel.game.round;
 
 			// progress bar takes care for both primary and secondary markets
@@ -1573,7 +1572,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 			switch( status )
 			{
 				case selectionStatusEnum.DISQUALIFIED:
-				case selectionStatusEnum.ELIMINATED:
+				case selectionStatusEnum.Eliminated:
 					backOddsPanel.Eliminated = true;
 					layOddsPanel.Eliminated = true;
 
@@ -1590,7 +1589,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 			// Only the primary market's status is checked, yet the secondary market's panels are
 			// cleared and disabled too. ClearBets is raised on every update that arrives while not
 			// open, not just the first.
-			if (market.status != marketStatusEnum.OPEN)
+			if (market.status != marketStatusEnum.ACTIVE)
 			{
 				this._ToggleBetLayPanels( false );
 				//Game is not running.

@@ -1005,7 +1005,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView{
 			}
 			// roundId advances only while the market is LIVE. While the market is suspended, the
 			// one-time painting repeats on every snapshot until it goes live again.
-			if(channelSnapshot.channel.game.markets.market[0].status == marketStatusEnum.LIVE){
+			if(channelSnapshot.channel.game.markets.market[0].status == marketStatusEnum.ACTIVE){
 				roundId = channelSnapshot.channel.game.round;
 			}
 
@@ -1074,7 +1074,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView{
 			// When the market is not live, bets are cleared and every odds panel is emptied and
 			// disabled before the suspended banner is shown. This happens again on every snapshot
 			// until the market is live.
-			if(market.status != marketStatusEnum.LIVE){
+			if(market.status != marketStatusEnum.ACTIVE){
 				this.OnClearBets();
 				this._ToggleBetLayPanels(false);
 				if(!SuspendedLabel.Visible){ SuspendedLabel.Show(); }
