@@ -148,7 +148,7 @@ namespace Torsavex.Lanrazo.API
 		{
 			AsyncRequestState requestState = (AsyncRequestState)asyncResult.AsyncState;
 			HttpWebRequest request = (HttpWebRequest)requestState.WebRequest;
-			return _Read<T>(request, request.EndGetResponse(asyncResult), null, requestState);
+			return _Read<T>(request, _GetResponse(() => request.EndGetResponse(asyncResult)), null, requestState);
 		}
 
 		private T _Call<T>(string method, string path, object body)
@@ -164,7 +164,25 @@ namespace Torsavex.Lanrazo.API
 				}
 			}
 			HttpWebRequest request = _CreateRequest(method, path, xml);
-			return (T)_Read<T>(request, request.GetResponse(), xml, requestState).ReturnObject;
+			return (T)_Read<T>(request, _GetResponse(request.GetResponse), xml, requestState).ReturnObject;
+		}
+
+		/// <summary>
+		/// A refused request's response is closed before its WebException goes on, so that it
+		/// does not hold one of the few connections allowed to the server.
+		/// </summary>
+		private static WebResponse _GetResponse(Func<WebResponse> getResponse)
+		{
+			try
+			{
+				return getResponse();
+			}
+			catch (WebException ex)
+			{
+				if (ex.Response != null)
+					ex.Response.Close();
+				throw;
+			}
 		}
 
 		private AsyncResponseState _Read<T>(HttpWebRequest request, WebResponse webResponse, string requestXml, AsyncRequestState requestState)
