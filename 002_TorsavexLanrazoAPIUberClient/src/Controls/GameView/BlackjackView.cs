@@ -83,6 +83,8 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 			this.SuspendedLabel.BorderStyle = BorderStyle.FixedSingle;
 			this.SuspendedLabel.Font = new Font("Tahoma", 9.75F);
 			this.SuspendedLabel.Visible = false;
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.BackColor = SystemColors.Control;
 			this.Location = new Point(-1, 40);
 			this.Name = "BlackjackView";
 			this.Size = new Size(426, 393);
@@ -118,6 +120,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 		{
 			OddsPanel panel = new OddsPanel();
 			panel.Back = back;
+			panel.ForeColor = Color.Black;
 			panel.Location = location;
 			panel.Size = new Size(50, 35);
 			panel.Click += new EventHandler(SelectionClicked);
