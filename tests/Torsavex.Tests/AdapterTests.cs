@@ -126,9 +126,9 @@ namespace Torsavex.Tests
 		[Fact]
 		public void PlacedBetsShowInTheBetSnapshotAndOnlyOpenOnesCancel()
 		{
-			Adapter adapter = StandInServer.Connect();
+			Adapter adapter = StandInServer.Connect("bettor7", "pw");
 			marketSnapshot market = WaitForOpenMarket(adapter, 4);
-			selectionSnapshot selection = market.selections.selection[0];
+			selectionSnapshot selection = market.selections.selection.First(s => s.status == selectionStatusEnum.ACTIVE);
 			double best = selection.bestAvailableToBackPrices[0].Value;
 
 			responseBetOrder placed = adapter.SetBetOrder(Order(market, Place(betBidTypeEnum.Back, selection.id, best, 2), Place(betBidTypeEnum.Back, selection.id, 50, 2)));
@@ -150,7 +150,7 @@ namespace Torsavex.Tests
 		{
 			Adapter adapter = StandInServer.Connect("alice", "secret");
 			marketSnapshot market = WaitForOpenMarket(adapter, 5);
-			selectionSnapshot selection = market.selections.selection[1];
+			selectionSnapshot selection = market.selections.selection.First(s => s.status == selectionStatusEnum.ACTIVE);
 			long betId = adapter.SetBetOrder(Order(market, Place(betBidTypeEnum.Back, selection.id, selection.bestAvailableToBackPrices[0].Value, 1))).betPlacementResult[0].betId;
 
 			betHistoryItem settled = null;

@@ -14,9 +14,9 @@ namespace Torsavex.Tests
 	[Collection("StandIn")]
 	public class MainFormTests
 	{
-		public static void LogInAndWaitForGames(ClientWindow window)
+		public static void LogInAndWaitForGames(ClientWindow window, string username = "demo", string password = "demo")
 		{
-			window.LogIn();
+			window.LogIn(username, password);
 			ClientWindow.WaitUntil(() => Links(window).Length == 5);
 		}
 

@@ -9,7 +9,7 @@ namespace Torsavex.Tests
 {
 	/// <summary>
 	/// Starts the stand-in games server from stubs/ on the port that the ServerName setting names,
-	/// with short rounds, for every test in the collection.
+	/// with short rounds and the test accounts, for every test in the collection.
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{
@@ -22,7 +22,7 @@ namespace Torsavex.Tests
 			while (!File.Exists(Path.Combine(root, "TorsavexLanrazo.sln")))
 				root = Path.GetDirectoryName(root);
 			string port = ConfigurationManager.AppSettings["ServerName"].Split(':')[1];
-			ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("stubs/games_server/games_server.py --port {0} --open-seconds 4 --suspend-seconds 1", port));
+			ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("stubs/games_server/games_server.py --port {0} --open-seconds 4 --suspend-seconds 1 --accounts tests/Torsavex.Tests/accounts.csv", port));
 			start.WorkingDirectory = root;
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;

@@ -29,6 +29,19 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 		}
 
 		/// <summary>
+		/// A zero amount shows as an empty box, so that the owner can fill in its default.
+		/// </summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				double amount;
+				base.Text = double.TryParse(value, out amount) && amount == 0 ? string.Empty : value;
+			}
+		}
+
+		/// <summary>
 		/// A key is refused when the text it would make is not a currency amount (digits with at
 		/// most two decimals) or is over Max. Control keys such as backspace pass.
 		/// </summary>
