@@ -16,7 +16,7 @@ namespace Torsavex.Tests
 		/// Runs a Begin/End pair as the client does: End is called from the callback's IAsyncResult,
 		/// whose AsyncState must be the AsyncRequestState carrying the caller's state.
 		/// </summary>
-		public static AsyncResponseState Complete(Func<AsyncCallback, object, IAsyncResult> begin, Func<IAsyncResult, AsyncResponseState> end, object state = null)
+		internal static AsyncResponseState Complete(Func<AsyncCallback, object, IAsyncResult> begin, Func<IAsyncResult, AsyncResponseState> end, object state = null)
 		{
 			TaskCompletionSource<IAsyncResult> done = new TaskCompletionSource<IAsyncResult>();
 			begin(asyncResult => done.SetResult(asyncResult), state);
@@ -26,7 +26,7 @@ namespace Torsavex.Tests
 			return end(done.Task.Result);
 		}
 
-		public static marketSnapshot WaitForOpenMarket(Adapter adapter, long channelId)
+		internal static marketSnapshot WaitForOpenMarket(Adapter adapter, long channelId)
 		{
 			for (int i = 0; i < 200; i++)
 			{
@@ -38,7 +38,7 @@ namespace Torsavex.Tests
 			throw new TimeoutException("market never opened");
 		}
 
-		public static postBetOrder Order(marketSnapshot market, params postBetOrderBetPlace[] bets)
+		internal static postBetOrder Order(marketSnapshot market, params postBetOrderBetPlace[] bets)
 		{
 			postBetOrder order = new postBetOrder();
 			order.marketId = market.id;
@@ -47,7 +47,7 @@ namespace Torsavex.Tests
 			return order;
 		}
 
-		public static postBetOrderBetPlace Place(betBidTypeEnum bidType, int selectionId, double price, double size)
+		internal static postBetOrderBetPlace Place(betBidTypeEnum bidType, int selectionId, double price, double size)
 		{
 			postBetOrderBetPlace bet = new postBetOrderBetPlace();
 			bet.bidType = bidType;

@@ -13,7 +13,7 @@ namespace Torsavex.Tests
 	[Collection("StandIn")]
 	public class GameTests
 	{
-		public static UserControl OpenGame(ClientWindow window, string name)
+		internal static UserControl OpenGame(ClientWindow window, string name)
 		{
 			LinkLabel link = MainFormTests.Links(window).Single(l => l.Text == name);
 			window.Call("GameLink_Clicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
@@ -22,7 +22,7 @@ namespace Torsavex.Tests
 			return view;
 		}
 
-		public static channelSnapshot Snapshot(ClientWindow window, UserControl view)
+		internal static channelSnapshot Snapshot(ClientWindow window, UserControl view)
 		{
 			return (channelSnapshot)window.Do(() => ClientWindow.GetMember(view, "channelSnapshot"));
 		}
@@ -30,7 +30,7 @@ namespace Torsavex.Tests
 		/// <summary>
 		/// Waits for a round whose betting window has just opened, so a test has time to bet.
 		/// </summary>
-		public static void WaitForFreshRound(ClientWindow window, UserControl view)
+		internal static void WaitForFreshRound(ClientWindow window, UserControl view)
 		{
 			ClientWindow.WaitUntil(() =>
 			{
@@ -39,28 +39,28 @@ namespace Torsavex.Tests
 			}, 30000);
 		}
 
-		public static OddsPanel Price(UserControl view, string name, int index = -1)
+		internal static OddsPanel Price(UserControl view, string name, int index = -1)
 		{
 			object member = ClientWindow.GetMember(view, name);
 			return index < 0 ? (OddsPanel)member : ((OddsPanel[])member)[index];
 		}
 
-		public static void Click(ClientWindow window, Control control)
+		internal static void Click(ClientWindow window, Control control)
 		{
 			window.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
 		}
 
-		public static BetPanel[] Slip(ClientWindow window)
+		internal static BetPanel[] Slip(ClientWindow window)
 		{
 			return (BetPanel[])window.Do(() => ((Panel)ClientWindow.GetMember(window.Get<PostBetPanel>("pnlPostBet"), "pnlBetPanel")).Controls.Cast<BetPanel>().ToArray());
 		}
 
-		public static string Text(ClientWindow window, object owner, string control)
+		internal static string Text(ClientWindow window, object owner, string control)
 		{
 			return (string)window.Do(() => ((Control)ClientWindow.GetMember(owner, control)).Text);
 		}
 
-		public static void PressPostBetButton(ClientWindow window, string button)
+		internal static void PressPostBetButton(ClientWindow window, string button)
 		{
 			window.Do(() => { ((Button)ClientWindow.GetMember(window.Get<PostBetPanel>("pnlPostBet"), button)).PerformClick(); return null; });
 		}
@@ -69,28 +69,28 @@ namespace Torsavex.Tests
 		/// The first of the panels that is open for bets: a panel of an eliminated selection stays
 		/// disabled.
 		/// </summary>
-		public static OddsPanel Live(ClientWindow window, params OddsPanel[] panels)
+		internal static OddsPanel Live(ClientWindow window, params OddsPanel[] panels)
 		{
 			return (OddsPanel)window.Do(() => panels.First(panel => panel.Enabled));
 		}
 
-		public static OddsPanel[] Panels(UserControl view, params string[] names)
+		internal static OddsPanel[] Panels(UserControl view, params string[] names)
 		{
 			return names.Select(name => Price(view, name)).ToArray();
 		}
 
-		public static betSnapshotBetSnapshotItem[] StandInBets(string username, BetSnapshotBetStatus status, int channelId)
+		internal static betSnapshotBetSnapshotItem[] StandInBets(string username, BetSnapshotBetStatus status, int channelId)
 		{
 			return StandInServer.Connect(username, "pw").GetBetSnapshot(status, channelId, BetSnapshotOrderBy.TIME).betSnapshotItem ?? new betSnapshotBetSnapshotItem[0];
 		}
 
 		[Theory]
-		[InlineData("Texas Hold'em", "TexasHoldemView", "Player1Price", -1)]
-		[InlineData("Omaha Poker", "OmahaView", "Player1Price", -1)]
-		[InlineData("Hi Lo", "HiLoView", "Card1Back", -1)]
-		[InlineData("Blackjack", "BlackjackView", "PlayerPrices", 0)]
-		[InlineData("Baccarat", "BaccaratView", "SelectionPrices", 0)]
-		public void EachGameShowsItsCardsPricesAndRules(string name, string viewType, string price, int index)
+		[InlineData("Texas Hold'em", "TexasHoldemView")]
+		[InlineData("Omaha Poker", "OmahaView")]
+		[InlineData("Hi Lo", "HiLoView")]
+		[InlineData("Blackjack", "BlackjackView")]
+		[InlineData("Baccarat", "BaccaratView")]
+		public void EachGameShowsItsCardsPricesAndRules(string name, string viewType)
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
@@ -101,9 +101,9 @@ namespace Torsavex.Tests
 				Assert.StartsWith(name.Split(' ')[0], window.Text("rtbRules"));
 
 				WaitForFreshRound(window, view);
-				OddsPanel panel = Price(view, price, index);
-				ClientWindow.WaitUntil(() => (double)window.Do(() => panel.Price) > 1);
+				ClientWindow.WaitUntil(() => (bool)window.Do(() => view.Controls.OfType<OddsPanel>().Any(panel => panel.Price > 1)));
 				Assert.Equal(name, Text(window, view, "GameTitleLabel"));
+				Assert.True((int)window.Do(() => view.Controls.OfType<PictureBox>().Count(card => card.Image != null)) > 2);
 				Assert.Equal("Market commission: 5.00%", window.Text("lblCommissionRate"));
 				Assert.StartsWith("Total amount matched: ", window.Text("lblTotalMatched"));
 				int grey = (int)window.Do(() => ((PictureBox)ClientWindow.GetMember(view, "ProgressGrey")).Height);

@@ -14,13 +14,13 @@ namespace Torsavex.Tests
 	[Collection("StandIn")]
 	public class MainFormTests
 	{
-		public static void LogInAndWaitForGames(ClientWindow window, string username = "demo", string password = "demo")
+		internal static void LogInAndWaitForGames(ClientWindow window, string username = "demo", string password = "demo")
 		{
 			window.LogIn(username, password);
 			ClientWindow.WaitUntil(() => Links(window).Length == 5);
 		}
 
-		public static LinkLabel[] Links(ClientWindow window)
+		internal static LinkLabel[] Links(ClientWindow window)
 		{
 			return (LinkLabel[])window.Do(() => window.Get<GroupBox>("gpbGames").Controls.OfType<LinkLabel>().ToArray());
 		}
