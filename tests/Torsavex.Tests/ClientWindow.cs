@@ -19,8 +19,8 @@ namespace Torsavex.Tests
 		private static Control s_Host;
 
 		/// <summary>
-		/// All windows share one GUI thread, started once, as the program has one: under Mono the
-		/// callbacks of web requests begun on a GUI thread return to the first one that ran.
+		/// All windows share one GUI thread, started once, as the program has one: under Mono a
+		/// window on a second GUI thread, once the first has ended, never sees its login finish.
 		/// </summary>
 		public ClientWindow()
 		{
