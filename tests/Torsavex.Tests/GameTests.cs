@@ -28,6 +28,17 @@ namespace Torsavex.Tests
 		}
 
 		/// <summary>
+		/// Logs in, opens the game and waits for a round whose betting window has just opened.
+		/// </summary>
+		internal static UserControl OpenFreshRound(ClientWindow window, string username, string game)
+		{
+			MainFormTests.LogInAndWaitForGames(window, username, "pw");
+			UserControl view = OpenGame(window, game);
+			WaitForFreshRound(window, view);
+			return view;
+		}
+
+		/// <summary>
 		/// Waits for a round whose betting window has just opened, so a test has time to bet.
 		/// </summary>
 		internal static void WaitForFreshRound(ClientWindow window, UserControl view)
@@ -116,9 +127,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor1", "pw");
-				UserControl view = OpenGame(window, "Texas Hold'em");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor1", "Texas Hold'em");
 				OddsPanel panel = Live(window, Panels(view, "Player1Price", "Player2Price", "Player3Price", "Player4Price"));
 				Click(window, panel);
 				Assert.Single(Slip(window));
@@ -156,9 +165,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor2", "pw");
-				UserControl view = OpenGame(window, "Blackjack");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor2", "Blackjack");
 				OddsPanel[] hands = (OddsPanel[])ClientWindow.GetMember(view, "PlayerPrices");
 				int hand = Array.IndexOf(hands, Live(window, hands));
 				double price = (double)window.Do(() => Price(view, "PlayerPrices", hand).Price);
@@ -186,9 +193,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor3", "pw");
-				UserControl view = OpenGame(window, "Texas Hold'em");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor3", "Texas Hold'em");
 				OddsPanel[] panels = Panels(view, "Player1Price", "Player2Price", "Player3Price", "Player4Price");
 				Click(window, Live(window, panels));
 				Click(window, Live(window, panels.Reverse().ToArray()));
@@ -218,9 +223,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor4", "pw");
-				UserControl view = OpenGame(window, "Texas Hold'em");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor4", "Texas Hold'em");
 				Click(window, Live(window, Panels(view, "Player1LayPrice", "Player2LayPrice", "Player3LayPrice", "Player4LayPrice")));
 				window.Do(() => ((TextBox)ClientWindow.GetMember(Slip(window)[0], "txtSize")).Text = "9999");
 				window.Form.BeginInvoke(new Action(() => PressPostBetButton(window, "btnSubmit")));
@@ -234,9 +237,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor5", "pw");
-				UserControl view = OpenGame(window, "Omaha Poker");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor5", "Omaha Poker");
 				Click(window, Live(window, Panels(view, "Player1Price", "Player2Price", "Player3Price", "Player4Price")));
 				Click(window, Live(window, Panels(view, "FullHouseBack", "FlushBack", "StraightBack", "ThreeOfAKindBack", "TwoPairBack")));
 				int before = StandInBets("bettor5", BetSnapshotBetStatus.Matched, 2).Length;
@@ -253,9 +254,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "bettor6", "pw");
-				UserControl view = OpenGame(window, "Blackjack");
-				WaitForFreshRound(window, view);
+				UserControl view = OpenFreshRound(window, "bettor6", "Blackjack");
 				OddsPanel[] panels = (OddsPanel[])ClientWindow.GetMember(view, "PlayerPrices");
 				Click(window, Live(window, panels));
 				window.Do(() => ((NumericUpDown)ClientWindow.GetMember(Slip(window)[0], "txtPrice")).Value = 60);
