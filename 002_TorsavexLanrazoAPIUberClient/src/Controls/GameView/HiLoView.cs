@@ -1265,6 +1265,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView
 			// 
 			// HiLoView
 			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScroll = true;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.Controls.Add(this.ProgressGrey);

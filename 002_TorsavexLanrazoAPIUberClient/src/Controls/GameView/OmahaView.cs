@@ -856,6 +856,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls.GameView{
 			this.Player1Price.Size = new System.Drawing.Size(50, 35);
 			this.Player1Price.TabIndex = 31;
 			this.Player1Price.Click += new System.EventHandler(this.SelectionClicked);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.BackColor = System.Drawing.SystemColors.Control;
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
 			this.Controls.Add(label1);
