@@ -53,7 +53,11 @@ namespace Torsavex.Tests
 
 		public static object GetMember(object owner, string name)
 		{
-			return owner.GetType().GetField(name, Members).GetValue(owner);
+			// A view's shared controls are private fields of its base class.
+			Type type = owner.GetType();
+			while (type.GetField(name, Members) == null)
+				type = type.BaseType;
+			return type.GetField(name, Members).GetValue(owner);
 		}
 
 		public object Do(Func<object> action)

@@ -166,11 +166,11 @@ namespace Torsavex.Tests
 			using (ClientWindow window = new ClientWindow())
 			{
 				UserControl view = OpenFreshRound(window, "bettor2", "Blackjack");
-				OddsPanel[] hands = (OddsPanel[])ClientWindow.GetMember(view, "PlayerPrices");
+				OddsPanel[] hands = (OddsPanel[])ClientWindow.GetMember(view, "SelectionPrices");
 				int hand = Array.IndexOf(hands, Live(window, hands));
-				double price = (double)window.Do(() => Price(view, "PlayerPrices", hand).Price);
-				Click(window, Price(view, "PlayerPrices", hand));
-				Click(window, Price(view, "PlayerLayPrices", hand));
+				double price = (double)window.Do(() => Price(view, "SelectionPrices", hand).Price);
+				Click(window, Price(view, "SelectionPrices", hand));
+				Click(window, Price(view, "SelectionLayPrices", hand));
 				BetPanel[] rows = Slip(window);
 
 				Assert.Equal(2, rows.Length);
@@ -255,7 +255,7 @@ namespace Torsavex.Tests
 			using (ClientWindow window = new ClientWindow())
 			{
 				UserControl view = OpenFreshRound(window, "bettor6", "Blackjack");
-				OddsPanel[] panels = (OddsPanel[])ClientWindow.GetMember(view, "PlayerPrices");
+				OddsPanel[] panels = (OddsPanel[])ClientWindow.GetMember(view, "SelectionPrices");
 				Click(window, Live(window, panels));
 				window.Do(() => ((NumericUpDown)ClientWindow.GetMember(Slip(window)[0], "txtPrice")).Value = 60);
 				window.Do(() => ((TextBox)ClientWindow.GetMember(Slip(window)[0], "txtSize")).Text = "1");
