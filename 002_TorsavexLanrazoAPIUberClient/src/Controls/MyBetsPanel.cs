@@ -65,7 +65,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 
             BetPanel bp = new BetPanel(b);
     
-            // Any bid type other than B is shown as a lay row.
+            // Any bid type other than Back is shown as a lay row.
             if (b.bidType == betBidTypeEnum.Back)
             {
                 bp.Back = true;
