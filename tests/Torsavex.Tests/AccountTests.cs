@@ -45,14 +45,23 @@ namespace Torsavex.Tests
 			return ClientWindow.CloseMessageBox();
 		}
 
+		/// <summary>
+		/// Logs in a saver (500.00 at Torsavex, 100.00 in Torsavex Games) and opens Transfer.
+		/// </summary>
+		private static FundsTransfer OpenTransfer(ClientWindow window, string username)
+		{
+			MainFormTests.LogInAndWaitForGames(window, username, "pw");
+			FundsTransfer dialog = OpenDialog<FundsTransfer>(window, "btnTransfer");
+			ClientWindow.WaitUntil(() => Text(dialog, dialog, "lblTorsavexBalance") == "Torsavex: 500.00" && Text(dialog, dialog, "lblTorsavexGamesBalance") == "Torsavex Games: 100.00");
+			return dialog;
+		}
+
 		[Fact]
 		public void TransfersMoveMoneyBothWaysAndRefreshTheBalance()
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "saver1", "pw");
-				FundsTransfer dialog = OpenDialog<FundsTransfer>(window, "btnTransfer");
-				ClientWindow.WaitUntil(() => Text(dialog, dialog, "lblTorsavexBalance") == "Torsavex: 500.00" && Text(dialog, dialog, "lblTorsavexGamesBalance") == "Torsavex Games: 100.00");
+				FundsTransfer dialog = OpenTransfer(window, "saver1");
 
 				Assert.Equal("25.00 transferred successfully.", Submit(dialog, "25", true));
 				ClientWindow.WaitUntil(() => !dialog.Visible && window.Text("lblBalance") == "Balance: 125.00");
@@ -71,9 +80,7 @@ namespace Torsavex.Tests
 		{
 			using (ClientWindow window = new ClientWindow())
 			{
-				MainFormTests.LogInAndWaitForGames(window, "saver2", "pw");
-				FundsTransfer dialog = OpenDialog<FundsTransfer>(window, "btnTransfer");
-				ClientWindow.WaitUntil(() => Text(dialog, dialog, "lblTorsavexBalance") == "Torsavex: 500.00" && Text(dialog, dialog, "lblTorsavexGamesBalance") == "Torsavex Games: 100.00");
+				FundsTransfer dialog = OpenTransfer(window, "saver2");
 
 				Assert.Equal("You can't transfer more than 500.00GBP to your Torsavex Games account.", Submit(dialog, "600", true));
 				Assert.Equal("A maximum of 100.00GBP can be transferred back to your Torsavex account.", Submit(dialog, "150", false));
