@@ -41,8 +41,13 @@ namespace Torsavex.Tests
 				((RadioButton)ClientWindow.GetMember(dialog, fromTorsavex ? "rdFromTorsavex" : "rdToTorsavex")).Checked = true;
 				((TextBox)ClientWindow.GetMember(dialog, "tbTransferAmount")).Text = amount;
 			}));
-			dialog.BeginInvoke(new Action(() => ((Button)ClientWindow.GetMember(dialog, "btnOk")).PerformClick()));
-			return ClientWindow.CloseMessageBox();
+			// A refusal writes the amount box after its message box closes, so the next step waits
+			// for the click to return.
+			bool clicked = false;
+			dialog.BeginInvoke(new Action(() => { ((Button)ClientWindow.GetMember(dialog, "btnOk")).PerformClick(); clicked = true; }));
+			string message = ClientWindow.CloseMessageBox();
+			ClientWindow.WaitUntil(() => clicked);
+			return message;
 		}
 
 		/// <summary>
