@@ -39,6 +39,9 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 			this.InitializeComponent();
 			this.m_MainForm = main;
 			this.m_Adapter = apiAdapter;
+			// The callbacks Invoke on this form, which needs its handle even when an answer comes
+			// before ShowDialog.
+			this.CreateHandle();
 			this._LoadBalances();
 		}
 
