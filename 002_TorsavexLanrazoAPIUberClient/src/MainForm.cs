@@ -519,6 +519,18 @@ namespace Torsavex.Lanrazo.API.UberClient
 		}
 		private void btnLogout_Click(object sender, EventArgs e)
 		{
+			// The game being watched and its poller end with the session.
+			if(_gameUpdateThread != null)
+			{
+				_gameUpdateThread.Abort();
+				_gameUpdateThread = null;
+			}
+			if(_currentlyViewing != GameType.NONE)
+			{
+				this.Controls.Remove((UserControl)_activeGameControl);
+				((UserControl)_activeGameControl).Dispose();
+				_currentlyViewing = GameType.NONE;
+			}
 			// Set the displays
 			_accountSnapshot = null;
 			_loggedIn = false;

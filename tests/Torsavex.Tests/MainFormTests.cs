@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Torsavex.Lanrazo.API;
 using Xunit;
@@ -100,11 +101,15 @@ namespace Torsavex.Tests
 			using (ClientWindow window = new ClientWindow())
 			{
 				LogInAndWaitForGames(window);
+				UserControl view = GameTests.OpenGame(window, "Hi Lo");
+				Thread poller = window.Get<Thread>("_gameUpdateThread");
 				window.Do(() => { window.Get<Button>("btnLogout").PerformClick(); return null; });
 
 				Assert.True(window.Visible("pnlLogin"));
 				Assert.Null(window.Form.Account);
 				Assert.Equal(string.Empty, window.Text("tbPassword"));
+				Assert.True(poller.Join(5000));
+				Assert.False((bool)window.Do(() => window.Form.Controls.Contains(view)));
 			}
 		}
 	}
