@@ -207,6 +207,7 @@ namespace Torsavex.Tests
 				betSnapshotBetSnapshotItem open = StandInBets("bettor3", BetSnapshotBetStatus.UnmatchedOrPartiallyMatchedAndStillOpen, 1).Last();
 				Assert.Equal(rows.Select(r => r.bet.SelectionName), new[] { matched.selectionReference.selectionName, open.selectionReference.selectionName });
 				Assert.Equal(new[] { 2.0, 3.0 }, new[] { matched.size, open.size });
+				Assert.All(rows, r => Assert.True(r.IsDisposed));
 				rows = Slip(window);
 				Assert.Equal(new[] { matched.betId, open.betId }, rows.Select(r => r.bet.BetID));
 				Assert.All(rows, r => Assert.Equal(BetStatus.Placed, r.bet.Status));
@@ -215,6 +216,15 @@ namespace Torsavex.Tests
 				Assert.Equal(BetStatus.Edited, rows[1].bet.Status);
 				PressPostBetButton(window, "btnSubmit");
 				Assert.Equal(40, StandInBets("bettor3", BetSnapshotBetStatus.UnmatchedOrPartiallyMatchedAndStillOpen, 1).Single(b => b.betId == open.betId).price);
+
+				// An edit that the service refuses outright is reported, and the slip still reloads.
+				PostBetPanel slip = window.Get<PostBetPanel>("pnlPostBet");
+				window.Do(() => ((NumericUpDown)ClientWindow.GetMember(Slip(window)[1], "txtPrice")).Value = 30);
+				window.Do(() => slip.Adapter = StandInServer.Connect("bettor3", "wrong"));
+				window.Form.BeginInvoke(new Action(() => PressPostBetButton(window, "btnSubmit")));
+				window.Do(() => slip.Adapter = window.Form.Api);
+				Assert.StartsWith("The remote server returned an error: (401)", ClientWindow.CloseMessageBox());
+				ClientWindow.WaitUntil(() => Slip(window)[1].bet.Status == BetStatus.Placed && Slip(window)[1].bet.price == 40);
 			}
 		}
 
@@ -292,6 +302,8 @@ namespace Torsavex.Tests
 				BetPanel[] rows = (BetPanel[])window.Do(() => ((Panel)ClientWindow.GetMember(window.Get<MyBetsPanel>("pnlMyBets"), "pnlBetPanel")).Controls.Cast<BetPanel>().ToArray());
 				Assert.Equal(StandInBets("bettor7", BetSnapshotBetStatus.Matched, 5).Select(b => b.selectionReference.selectionName), rows.Select(r => r.bet.SelectionName));
 				Assert.Contains(rows, r => r.bet.SelectionName == tie.name);
+				window.Do(() => { window.Get<Button>("btnMyBets").PerformClick(); return null; });
+				Assert.All(rows, r => Assert.True(r.IsDisposed));
 			}
 		}
 	}

@@ -40,8 +40,12 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
         private void DisplayBets() 
         {
             // Clearing first stops rows piling up on each refresh, and DrawBet positions each row
-            // by the current child count.
+            // by the current child count. The old rows are disposed, or each keeps its handles.
+            Control[] rows = new Control[pnlBetPanel.Controls.Count];
+            pnlBetPanel.Controls.CopyTo(rows, 0);
             pnlBetPanel.Controls.Clear();
+            foreach (Control row in rows)
+                row.Dispose();
 
             if (m_Bets.betSnapshotItem != null)
             {

@@ -95,9 +95,16 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 			pnlBetPanel.Controls.Add(newBetPanel);
 		}
 
+		/// <summary>
+		/// The rows are disposed as they are taken off, or each keeps its handles.
+		/// </summary>
 		public void Clear()
 		{
+			Control[] rows = new Control[this.pnlBetPanel.Controls.Count];
+			this.pnlBetPanel.Controls.CopyTo(rows, 0);
 			this.pnlBetPanel.Controls.Clear();
+			foreach (Control row in rows)
+				row.Dispose();
 		}
 
 		#endregion Public Methods/Properties
@@ -274,14 +281,14 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 				if (responseBetOrder.betCancelResult.Length > 0)
 				{
 					betCancelResultType betCancelResultType = responseBetOrder.betCancelResult[0];
-					// The row is removed whatever the result code; a code other than Cancelled is
-					// only reported. If the response holds no cancel results, the row stays.
-					Remove(bet);
+					// The row is removed only when the bet was cancelled; any other code is reported
+					// and the row stays. If the response holds no cancel results, the row stays too.
 					if (betCancelResultType.resultCode != betResultEnum.Cancelled)
 					{
 						MessageBox.Show(String.Format("Bet not cancelled - {0}", betCancelResultType.resultCode));
 						return;
 					}
+					Remove(bet);
 				}
 			}
 			else
@@ -419,18 +426,26 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 				postBetOrder.round = round;
 				postBetOrder.currency = currency;
 
-				responseBetOrder responseBetOrder = m_ApiAdapter.SetBetOrder(postBetOrder);
-				if (responseBetOrder.betEditResult.Length > 0)
+				// An exception is shown and the loop moves on to the next market.
+				try
 				{
-					foreach (betEditResultType betEditResult in responseBetOrder.betEditResult)
+					responseBetOrder responseBetOrder = m_ApiAdapter.SetBetOrder(postBetOrder);
+					if (responseBetOrder.betEditResult.Length > 0)
 					{
-						// PartialSuccess counts as success for edits.
-						if (betEditResult.resultCode != betResultEnum.Success && betEditResult.resultCode != betResultEnum.PartialSuccess)
+						foreach (betEditResultType betEditResult in responseBetOrder.betEditResult)
 						{
-							MessageBox.Show(String.Format("Bet not placed - Market: {0}, BetId: {1} - {2}", bet.Key, betEditResult.betId, betEditResult.resultCode));
-							break;
+							// PartialSuccess counts as success for edits.
+							if (betEditResult.resultCode != betResultEnum.Success && betEditResult.resultCode != betResultEnum.PartialSuccess)
+							{
+								MessageBox.Show(String.Format("Bet not placed - Market: {0}, BetId: {1} - {2}", bet.Key, betEditResult.betId, betEditResult.resultCode));
+								break;
+							}
 						}
 					}
+				}
+				catch (System.Exception ex)
+				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
@@ -440,14 +455,14 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 			try
 			{
 				// The channel id is narrowed to int for this call, and Convert.ToInt32 throws
-				// above int range. That exception, like any other here, is swallowed and the rows
-				// are left as they were.
+				// above int range. That exception, like any other here, is shown and the rows are
+				// left as they were.
 				betSnapshot betSnapshot = m_ApiAdapter.GetBetSnapshot(BetSnapshotBetStatus.Matched | BetSnapshotBetStatus.UnmatchedOrPartiallyMatchedAndStillOpen, Convert.ToInt32(m_CurrentChannelID), BetSnapshotOrderBy.GameId);
 				channelSnapshot channelSnapshot = m_ApiAdapter.GetChannelSnapshot(m_CurrentChannelID);
 
 				// Rows are cleared only after both snapshots are fetched, so a failed fetch keeps
 				// the current view.
-				pnlBetPanel.Controls.Clear();
+				this.Clear();
 				if (betSnapshot.betSnapshotItem != null)
 				{
 					foreach (betSnapshotBetSnapshotItem bet in betSnapshot.betSnapshotItem)
@@ -456,8 +471,9 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 					}
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
