@@ -212,7 +212,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 
 		/// <summary>
 		/// Both requests go out at once and either may finish first. Each callback fills only its
-		/// own field and label.
+		/// own balance and label, and both keep the currency.
 		/// </summary>
 		private void _LoadBalances()
 		{
@@ -256,6 +256,7 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 				accountSnapshot balance = (accountSnapshot)response.ReturnObject;
 
 				this.m_TorsavexGamesBalance = balance.availableToTransferOut;
+				this.m_Currency = balance.currency;
 
 				this.Invoke(new UpdateLabel(this._SetLabelText), new object[]{string.Format("Torsavex Games: {0}", Util.FormatMoney(balance.availableToTransferOut)), this.lblTorsavexGamesBalance});
 			}
@@ -380,8 +381,9 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 		}
 
 		/// <summary>
-		/// OK is re-enabled at the end whatever the outcome. This goes through Invoke because the
-		/// callback may run off the UI thread.
+		/// OK is re-enabled at the end unless the transfer went through and the dialog closed. This
+		/// goes through Invoke because the callback may run off the UI thread, as do the refresh
+		/// and the close.
 		/// </summary>
 		private void _AsyncSetBalance(IAsyncResult asyncResult)
 		{
@@ -399,10 +401,10 @@ namespace Torsavex.Lanrazo.API.UberClient.Controls
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Information);
 
-						this.m_MainForm.BalanceRefresh_Click(this, null);
+						this.Invoke(new EventHandler(this.m_MainForm.BalanceRefresh_Click), new object[]{this, null});
 
-						this.Close();
-						break;
+						this.Invoke(new MethodInvoker(this.Close));
+						return;
 					case balanceResponseTypeEnum.insufficientFunds:
 						// Balances are reloaded so the next attempt is checked against fresh
 						// limits.
