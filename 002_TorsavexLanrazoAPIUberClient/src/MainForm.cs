@@ -75,11 +75,14 @@ namespace Torsavex.Lanrazo.API.UberClient
 				this.Invoke(new UpdateDisplay(_SetDisplay), new object[]{MainDisplayMode.LoggedIn});
 				_LoadAvailableGames();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
-				// Any exception in the try block ends up here and shows the credentials message,
-				// not only a rejected login.
-				MessageBox.Show("Either your username or password is incorrect.\n\nPlease ensure you do not have caps lock on.", "Error logging in", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				// Once the snapshot has come the login went through, so a later error is shown as
+				// it is, not as the credentials message.
+				if(_loggedIn)
+					_ProcessGeneralException(ex);
+				else
+					MessageBox.Show("Either your username or password is incorrect.\n\nPlease ensure you do not have caps lock on.", "Error logging in", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			finally
 			{
@@ -145,10 +148,10 @@ namespace Torsavex.Lanrazo.API.UberClient
 					// LinkData is "id|gameType". GameLink_Clicked splits on '|' and expects
 					// exactly two parts, so the id must be numeric.
 					link.Links.Add(0, link.Text.Length, string.Format("{0}|{1}", channels.channel[i].id, channels.channel[i].gameType));
-					// Position comes from i, the channel's index, not from displayedGames, so
-					// skipped channels leave gaps. For example, the channel at index 2 is placed
-					// at 48 + 2*17 = 82. The first row sits where the hidden loading label was.
-					link.Top = 48 + (i * 17);
+					// Position comes from displayedGames, so skipped channels leave no gaps. For
+					// example, the third link shown is placed at 48 + 2*17 = 82. The first row sits
+					// where the hidden loading label was.
+					link.Top = 48 + (displayedGames * 17);
 					link.Left = 40;
 					link.Width = 225;
 					link.Height = 16;
